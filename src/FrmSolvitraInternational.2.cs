@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using AngleSharp;
+using Mapster;
+using Microsoft.Web.WebView2.Core;
+using Microsoft.Web.WebView2.WinForms;
+using Newtonsoft.Json;
+using Obsalin.Shared;
+using Obsalin.Shared.Services;
+using Serenity.Web;
+using Sunny.UI;
+using WebView2.DevTools.Dom;
+using Z.ExtensionMethods;
+using String = System.String;
+using HtmlElement = WebView2.DevTools.Dom.HtmlElement;
+
+namespace Obsalin
+{
+    public partial class FrmSolvitraInternational : FrmWithCallBack
+    {
+        private string PhoneFormatGetId(string Category)
+        {
+            string res = "";
+            if (Category == Module1.SERT("", 252804897)) res = Module1.SERT("", 729259890);
+            else if (Category == Module1.SERT("", 2134468848)) res = Module1.SERT("", 1771463414);
+            else if (Category == Module1.SERT("", 1656413012)) res = Module1.SERT("", 1329485415);
+            else if (Category == Module1.SERT("", 672377501)) res = Module1.SERT("", 1937933911);
+            else if (Category == Module1.SERT("", 1875801343)) res = Module1.SERT("", 308644275);
+            else if (Category == Module1.SERT("अयऴयथदऽऺयठ", 1976174926)) res = Module1.SERT("", 661568425);
+            else if (Category == Module1.SERT("", 1724490415)) res = Module1.SERT("", 1475292481);
+            else if (Category == Module1.SERT("ꯓꯦ꯭\uABEE꯬\uABEE꯴꯳ꯦꯩ", 1240181639)) res = Module1.SERT("", 172011115);
+            else if (Category == Module1.SERT("", 1342018647)) res = Module1.SERT("", 433666643);
+            else if (Category == Module1.SERT("", 1844352840)) res = Module1.SERT("", 1124681420);
+            else if (Category == Module1.SERT("", 1993578129)) res = Module1.SERT("⎣⎘⎟⎂⎓⎒⏖⎽⎟⎘⎑⎒⎙⎛⏖⏞⏝⏂⏂⏟", 410330102);
+            else if (Category == Module1.SERT("", 1704004800)) res = Module1.SERT("", 570799563);
+            else if (Category == Module1.SERT("", 1221841369)) res = Module1.SERT("ﯛﯴﯬﯫﯥﯧﯽﯺﯯﯠﮮﮦﮥ﮷﮷﮶ﮧ", 585169806);
+            return res;
+        }
+        public void ShowWaiting(int inSecond)
+        {
+            Invoke(new Action(async () =>
+            {
+                var (msg, image) = Method.HtmlMessage("Bentar acik ngopi dulu...", $"Bentar acik ngopi dulu sambil melihat-lihat WA ataupun IG...Bentar acik waitting {inSecond}", false);
+                await wb.EnsureCoreWebView2Async();
+                wb.CoreWebView2.NavigateToString(msg);
+            }));
+        }
+        public void AddLog(string Message, string Category = "Info", bool AddToDebug = true)
+        {
+            if (Log != null) Log.AddData(ToolName, Message, Category, AddToDebug);
+        }
+        public void TranslateForm()
+        {
+            var CT = BaseConfig<ConfigKind>.Current;
+             LblCategory.Text = CT.Category;
+             LblLimitResults.Text = CT.LimitResults;
+             LblData.Text = CT.Data;
+             LblSaveToList.Text = CT.SaveToList;
+             LblOptions.Text = CT.Options;
+             IsDebug.Text = CT.IsDebug;
+             IsLoadImages.Text = CT.IsLoadImages;
+             BtnProses.Text = CT.Start;
+             BtnContinue.Text = CT.Continue;
+             BtnExportToExcel.Text = CT.ExportToExcel;
+             BtnOtherOptions.Text = CT.OtherOptions;
+             BtnActions.Text = CT.Actions;
+             MnClearCache.Text = CT.ClearCache;
+             MnTest.Text = CT.Test;
+             TabProcess.Text = CT.Process;
+             TabResult.Text = CT.Results;
+             TabLogs.Text = CT.Logs;
+
+             Log?.Translate();
+             Result?.Translate();
+        }
+
+        public async void ScrollAndNextPage()
+        {
+            for (int i = 0; i <= 100; i++)
+            {
+                Thread.Sleep(40);
+                await wb.WebView.ExecuteScriptAsync($"scrollTo(0, {i * 32})");
+            }
+            Thread.Sleep(2000);
+        }
+        public async Task<List<HtmlElement>> GetList()
+        {
+            var documentAll = await wb.GetDocumentHtmlElement();
+            var elements = await documentAll.QuerySelectorAllAsync("a.header-viewdetail");
+            return elements.ToList();
+        }
+
+        public async void GetDetail()
+        {
+            var elements = await GetList();
+
+            Invoke(new Action(async () =>
+            {
+                wb.MoveToUri(CT.CurrentUrl);
+            }));
+
+            CT.Dt.Rows.Clear();
+            elements = elements.Take(CT.LimitResults).ToList();
+
+            for (var i = 0; i < 1; i++)
+            {
+                string json = await wb.WebView.ExecuteScriptAsync($@"document.getElementsByClassName('header-viewdetail')[{i}].click()");
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
