@@ -44,6 +44,7 @@ namespace Obsalin
 
         public void Stop()
         {
+            FrmPlugin.Stop();
             FrmPlugin.Close();
         }
         

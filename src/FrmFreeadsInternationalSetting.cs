@@ -146,7 +146,7 @@ namespace Obsalin
                     string templ = StringHelper.GetBetween(format, Module1.SERT("来", 440100685), Module1.SERT("쮅", 228182956));
                     if ( string.IsNullOrEmpty(FilterPhoneInitial.Text) == false )
                     {
-                        var initArr = FilterPhoneInitial.Text.Split(Module1.SERT("\uDEF2", 1431101129), StringSplitOptions.None);
+                        var initArr = FilterPhoneInitial.Text.Split(new[] { Module1.SERT("\uDEF2", 1431101129) }, StringSplitOptions.None);
                         var newInitArr = new List<string>();
                         foreach (var init in initArr)
                         {

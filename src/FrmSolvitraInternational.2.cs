@@ -12,7 +12,6 @@ using Microsoft.Web.WebView2.WinForms;
 using Newtonsoft.Json;
 using Obsalin.Shared;
 using Obsalin.Shared.Services;
-using Serenity.Web;
 using Sunny.UI;
 using WebView2.DevTools.Dom;
 using Z.ExtensionMethods;
@@ -46,8 +45,8 @@ namespace Obsalin
             Invoke(new Action(async () =>
             {
                 var (msg, image) = Method.HtmlMessage("Bentar acik ngopi dulu...", $"Bentar acik ngopi dulu sambil melihat-lihat WA ataupun IG...Bentar acik waitting {inSecond}", false);
-                await wb.EnsureCoreWebView2Async();
-                wb.CoreWebView2.NavigateToString(msg);
+                await Browser.EnsureCoreWebView2Async();
+                Browser.CoreWebView2.NavigateToString(msg);
             }));
         }
         public void AddLog(string Message, string Category = "Info", bool AddToDebug = true)
@@ -84,13 +83,13 @@ namespace Obsalin
             for (int i = 0; i <= 100; i++)
             {
                 Thread.Sleep(40);
-                await wb.WebView.ExecuteScriptAsync($"scrollTo(0, {i * 32})");
+                await Browser.WebView.ExecuteScriptAsync($"scrollTo(0, {i * 32})");
             }
             Thread.Sleep(2000);
         }
         public async Task<List<HtmlElement>> GetList()
         {
-            var documentAll = await wb.GetDocumentHtmlElement();
+            var documentAll = await Browser.GetDocumentHtmlElement();
             var elements = await documentAll.QuerySelectorAllAsync("a.header-viewdetail");
             return elements.ToList();
         }
@@ -101,7 +100,7 @@ namespace Obsalin
 
             Invoke(new Action(async () =>
             {
-                wb.MoveToUri(CT.CurrentUrl);
+                Browser.MoveToUri(CT.CurrentUrl);
             }));
 
             CT.Dt.Rows.Clear();
@@ -109,7 +108,7 @@ namespace Obsalin
 
             for (var i = 0; i < 1; i++)
             {
-                string json = await wb.WebView.ExecuteScriptAsync($@"document.getElementsByClassName('header-viewdetail')[{i}].click()");
+                string json = await Browser.WebView.ExecuteScriptAsync($@"document.getElementsByClassName('header-viewdetail')[{i}].click()");
             }
         }
 

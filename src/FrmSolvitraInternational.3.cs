@@ -52,6 +52,9 @@ namespace Obsalin
             this.MnActions = new Sunny.UI.UIContextMenuStrip();
             this.MnClearCache = new System.Windows.Forms.ToolStripMenuItem();
             this.MnTest = new System.Windows.Forms.ToolStripMenuItem();
+            this.btnListen = new Sunny.UI.UIButton();
+            this.btnWaitData = new Sunny.UI.UIButton();
+            this.uiTimerWaitData = new System.Windows.Forms.Timer(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.MainContainer)).BeginInit();
             ((System.Windows.Forms.SplitContainer)(this.MainContainer)).Panel2.SuspendLayout();
             this.MainContainer.SuspendLayout();
@@ -131,6 +134,8 @@ namespace Obsalin
             this.TabProcess.Controls.Add(this.IsLoadImages);
             this.TabProcess.Controls.Add(this.BtnProses);
             this.TabProcess.Controls.Add(this.Progres);
+            this.TabProcess.Controls.Add(this.btnListen);
+            this.TabProcess.Controls.Add(this.btnWaitData);
             this.TabProcess.Location = new global::System.Drawing.Point(0, 0);
             this.TabProcess.Name = global::Module1.SERT("⪜⪩⪪⪘⪺⪧⪫⪭⪻⪻", 408103624);
             this.TabProcess.Size = new global::System.Drawing.Size(960, 215);
@@ -625,6 +630,30 @@ namespace Obsalin
             this.MnTest.Size = new global::System.Drawing.Size(185, 32);
             this.MnTest.Text = global::Module1.SERT("∷∶∮∰∵∷≂∴∺∱", 285687775);
             this.MnTest.Click += new global::System.EventHandler(this.MnTest_Click);
+            // 
+            // btnListen
+            // 
+            this.btnListen.Cursor = global::System.Windows.Forms.Cursors.Hand;
+            this.btnListen.Location = new global::System.Drawing.Point(651, 150);
+            this.btnListen.Name = "btnListen";
+            this.btnListen.Size = new global::System.Drawing.Size(86, 33);
+            this.btnListen.TabIndex = 119;
+            this.btnListen.Text = "Listen";
+            this.btnListen.Click += new global::System.EventHandler(this.btnListen_Click);
+            // 
+            // btnWaitData
+            // 
+            this.btnWaitData.Cursor = global::System.Windows.Forms.Cursors.Hand;
+            this.btnWaitData.Location = new global::System.Drawing.Point(745, 150);
+            this.btnWaitData.Name = "btnWaitData";
+            this.btnWaitData.Size = new global::System.Drawing.Size(86, 33);
+            this.btnWaitData.TabIndex = 120;
+            this.btnWaitData.Text = "Wait data";
+            // 
+            // uiTimerWaitData
+            // 
+            this.uiTimerWaitData.Interval = 1000;
+            this.uiTimerWaitData.Tick += new global::System.EventHandler(this.uiTimerWaitData_Tick);
             // 
             // FrmSolvitraInternational
             // 

@@ -16,6 +16,7 @@ using Serenity.Data;
 using WebView2.DevTools.Dom;
 using Z.ExtensionMethods;
 using Keys = System.Windows.Forms.Keys;
+using HtmlElement = WebView2.DevTools.Dom.HtmlElement;
 
 namespace Obsalin;
 

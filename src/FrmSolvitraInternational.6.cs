@@ -5,8 +5,6 @@ using Newtonsoft.Json;
 using Obsalin.Shared;
 using Serenity.Data;
 using Serenity.Services;
-using SunnyUI;
-using SunnyUI.Common;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -22,8 +20,6 @@ using static System.Net.Mime.MediaTypeNames;
 
 namespace Obsalin
 {
-    [ComVisibleAttribute(true)]
-    [ClassInterfaceAttribute(ClassInterfaceType.AutoDual)]
     public partial class FrmSolvitraInternational : FrmWithCallBack
     {
         private CancellationTokenSource cancellationTokenSource;
@@ -31,7 +27,7 @@ namespace Obsalin
         public FrmSolvitraInternational() : base("GetKaltonInternationalDifNum")
         {
             InitializeComponent();
-            base.InitWebBrowser(splitContainer1.Panel1);
+            base.InitWebBrowser(MainContainer.Panel1);
         }
 
         private async void btnListen_Click(object sender, EventArgs e)
@@ -584,7 +580,7 @@ namespace Obsalin
 
     }
 
-    class Lead : Row
+    public class Lead : Row
     {
         public string LoginName { get; set; }
 

@@ -1,6 +1,7 @@
 using AngleSharp.Dom;
 using AngleSharp.Html.Parser;
 using Mapster;
+using Newtonsoft.Json;
 using Obsalin.Shared;
 using System;
 using System.Collections.Generic;
@@ -81,6 +82,9 @@ namespace Obsalin
         private ToolStripMenuItem MnTest;
         private Sunny.UI.UIComboBox CountryBox;
         private Sunny.UI.UILabel uiLabel1;
+        private Sunny.UI.UIButton btnListen;
+        private Sunny.UI.UIButton btnWaitData;
+        private Timer uiTimerWaitData;
         public FrmSolvitraInternational(Account account, object frmMenu)
         {
             this.InitializeComponent();
@@ -100,31 +104,29 @@ namespace Obsalin
             }
         }
 
+        private void RestoreDetailState()
+        {
+            throw new NotImplementedException();
+        }
+
+        private void ShowIdleState()
+        {
+            throw new NotImplementedException();
+        }
+
         private void BtnContinue_Click(object sender, EventArgs e)
         {
             Invoke(new Action(RestoreDetailState));
         }
 
-        private void BtnAddList_Click(object sender, EventArgs e)
+        private async void BtnAddList_Click(object sender, EventArgs e)
         {
-            AddListRunner t = new AddListRunner();
-            t.Builder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.sender = sender;
-            t.EventData = e;
-            t.State = -1;
-            t.Builder.Start<AddListRunner>(ref t);
+            throw new NotImplementedException();
         }
 
         private void BtnRefreshList_Click(object sender, EventArgs e)
         {
-            RefreshListRunner t = new RefreshListRunner();
-            t.Builder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.sender = sender;
-            t.e = e;
-            t.State = -1;
-            t.Builder.Start<RefreshListRunner>(ref t);
+            RefreshList_Click(sender, e);
         }
         private void BtnExportToExcel_Click(object sender, EventArgs e)
         {
@@ -138,39 +140,21 @@ namespace Obsalin
 
         private void BtnOtherOptions_Click(object sender, EventArgs e)
         {
-            FilterSettingsStateMachine t = new FilterSettingsStateMachine();
-            t.Builder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.sender = sender;
-            t.e = e;
-            t.State = -1;
-            t.Builder.Start<FilterSettingsStateMachine>(ref t);
+            CbSetting_Click(sender, e);
         }
 
         private void MnClearCache_Click(object sender, EventArgs e)
         {
-            ClearCacheRunner t = new ClearCacheRunner();
-            t.Builder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.sender = sender;
-            t.e = e;
-            t.State = -1;
-            t.Builder.Start<ClearCacheRunner>(ref t);
+            button1_Click(sender, e);
         }
 
         private void MnTest_Click(object sender, EventArgs e)
         {
         }
 
-        private void Category_SelectedIndexChanged(object sender, EventArgs e)
+        private async void Category_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SearchNavigationStateMachine t = new SearchNavigationStateMachine();
-            t.Builder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.sender = sender;
-            t.EventData = e;
-            t.State = -1;
-            t.Builder.Start<SearchNavigationStateMachine>(ref t);
+            throw new NotImplementedException();
         }
 
         private void LimitResults_KeyDown(object sender, KeyEventArgs e)
@@ -198,6 +182,7 @@ namespace Obsalin
 
         private void IsLoadImages_CheckedChanged(object sender, EventArgs e)
         {
+            this.Session.IsLoadImage = this.IsLoadImages.Checked;
             if (this.Browser == null)
                 return;
             this.Browser.Cfg.IsAllowImages = this.IsLoadImages.Checked;
@@ -206,6 +191,12 @@ namespace Obsalin
         private void TimerWaiting_Tick(object sender, EventArgs e)
         {
             this.Invoke(new Action(HideWaitingIndicator));
+        }
+
+        private void HideWaitingIndicator()
+        {
+            TimerWaiting.Stop();
+            Waiting.Visible = false;
         }
 
         private void OnBrowserInitiated()
@@ -219,22 +210,19 @@ namespace Obsalin
             }
         }
 
-        private void OnBrowserReady()
+        private void InitializeFilterUrls()
         {
-            BrowserReadyRunner t = new BrowserReadyRunner();
-            t.MethodBuilder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.State = -1;
-            t.MethodBuilder.Start<BrowserReadyRunner>(ref t);
+            Browser.Cfg.FilterUrls = Session.Cfg.FilterUrls.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).ToList();
         }
 
-        private void OnDriverInitiated()
+        private void OnBrowserReady()
         {
-            DriverInitiatedRunner t = new DriverInitiatedRunner();
-            t.MethodBuilder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.State = -1;
-            t.MethodBuilder.Start<DriverInitiatedRunner>(ref t);
+            Proses();
+        }
+
+        private async void OnDriverInitiated()
+        {
+            Driver = await Browser.WebView.CoreWebView2.CreateDevToolsContextAsync();
         }
 
         private void OnResponseFiltered(object sender, ObsalinEventArgs e)
@@ -265,15 +253,9 @@ namespace Obsalin
             }
         }
 
-        private void CountryBox_SelectedIndexChanged(object sender, EventArgs e)
+        private async void CountryBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            PhoneSearchStateMachine t = new PhoneSearchStateMachine();
-            t.Builder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.sender = sender;
-            t.EventData = e;
-            t.State = -1;
-            t.Builder.Start<PhoneSearchStateMachine>(ref t);
+            throw new NotImplementedException();
         }
 
         private void SetupBrowser()
@@ -320,13 +302,28 @@ namespace Obsalin
             }
         }
 
-        private void StartScrape()
+        private async void StartScrape()
         {
-            EmptyStateMachine t = new EmptyStateMachine();
-            t.Builder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.State = -1;
-            t.Builder.Start<EmptyStateMachine>(ref t);
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// The category's id is its place among the Category items; "" when it is not one of them.
+        /// </summary>
+        private string GetCategoryId(string category)
+        {
+            int index = Category.Items.IndexOf(category);
+            return index < 0 ? "" : index.ToString();
+        }
+
+        /// <summary>
+        /// The address of the country's site: the main site for the first item or one not listed.
+        /// </summary>
+        private string GetCountryGet(string country)
+        {
+            if (CountryBox.Items.IndexOf(country) <= 0)
+                return UrlUtama;
+            return new Uri(new Uri(UrlUtama), Uri.EscapeDataString(country) + "/").AbsoluteUri;
         }
 
         private void StopScrape()
@@ -334,43 +331,73 @@ namespace Obsalin
             this.Invoke(new Action(ShowIdleState));
         }
 
-        public void SaveSession(bool SaveData = false)
+        private string SessionFile => App.PathSessions + Account.Code + "_" + Account.Id + ".json";
+
+        /// <summary>
+        /// Writes the session to its file; with SaveData the panes' rows become the session's first.
+        /// </summary>
+        public async void SaveSession(bool SaveData = false)
         {
-            SaveDataStateMachine t = new SaveDataStateMachine();
-            t.MethodBuilder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.SaveData = SaveData;
-            t.State = -1;
-            t.MethodBuilder.Start<SaveDataStateMachine>(ref t);
+            try
+            {
+                if (SaveData)
+                    Session.SetData((List<Lead>)Result.Datas, Log.Datas);
+                string json = JsonConvert.SerializeObject(Session);
+                Directory.CreateDirectory(App.PathSessions);
+                await Task.Run(() => File.WriteAllText(SessionFile, json));
+                LastUpdateSession = DateTime.Now;
+            }
+            catch (Exception ex)
+            {
+                AddLog(ex.Message, "Error", true);
+            }
         }
 
-        public void SaveToMyObsaLin()
+        public async void SaveToMyObsaLin()
         {
-            SaveLeadsStateMachine t = new SaveLeadsStateMachine();
-            t.MethodBuilder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.State = -1;
-            t.MethodBuilder.Start<SaveLeadsStateMachine>(ref t);
+            throw new NotImplementedException();
         }
 
-        public Task SetDataList(bool CallFromRefresh = false)
+        public async Task SetDataList(bool CallFromRefresh = false)
         {
-            RefreshListStateMachine t = new RefreshListStateMachine();
-            t.Builder = AsyncTaskMethodBuilder.Create();
-            t.Owner = this;
-            t.CallFromRefresh = CallFromRefresh;
-            t.State = -1;
-            t.Builder.Start<RefreshListStateMachine>(ref t);
-            return t.Builder.Task;
+            throw new NotImplementedException();
         }
 
-        public void Start()
+        /// <summary>
+        /// Restores the session (or makes one), shows the panes, then starts the browser; the
+        /// browser's events lead on to Proses.
+        /// </summary>
+        public async void Start()
         {
-            RunScrapeStateMachine t = new RunScrapeStateMachine();
-            t.Builder = AsyncVoidMethodBuilder.Create();
-            t.Owner = this;
-            t.State = -1;
-            t.Builder.Start<RunScrapeStateMachine>(ref t);
+            try
+            {
+                Session = JsonConvert.DeserializeObject<AppSession>(File.ReadAllText(SessionFile));
+            }
+            catch
+            {
+            }
+            IsLastSessionNotCompleted = Session != null && Session.IsProcessing;
+            Session = Session ?? new AppSession(ToolCode, ToolName, new AppSettings());
+            Session.IsProcessing = false;
+
+            Log = new AxLog { Datas = Session.Logs };
+            Result = new AxScrape { Datas = Session.Results };
+            Result.OpenUrl += OnResultOpenUrl;
+            TabLogs.Controls.Add(Log);
+            TabResult.Controls.Add(Result);
+            App.TranslateForms.Add(this);
+            TranslateForm();
+            LimitResults.Text = Session.TargetLimit.ToString();
+            IsDebug.Checked = Session.IsDebug;
+            IsLoadImages.Checked = Session.IsLoadImage;
+
+            SetupBrowser();
+            timerSaveSetting.Elapsed += (s, e) => SaveSession();
+            timerSaveToDb.Elapsed += OnTimerSaveToDb;
+            timerSaveSetting.Enabled = true;
+            timerSaveToDb.Enabled = true;
+            await SetDataList();
+            await Browser.InitBrowser();
         }
 
         public void Stop()

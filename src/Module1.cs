@@ -4,6 +4,11 @@ using System.Text;
 class Module1
 {
     /// <summary>
+    /// The task id under which the callback form's records go to the cloud.
+    /// </summary>
+    public static string TemplSopSolvitra = "TemplSopSolvitra";
+
+    /// <summary>
     /// Returns the XORed text only when the caller is in this same assembly; any other caller gets
     /// null. The char cast keeps just the low 16 bits of key.
     /// </summary>
