@@ -26,12 +26,18 @@ namespace Example
 
     /// <summary>
     /// Does the host's part: makes the account, the menu and the plug-in, shows its form and starts it.
+    /// With --callback it shows the callback form instead.
     /// </summary>
     public static class Program
     {
         [STAThread]
         public static void Main(string[] args)
         {
+            if (Array.IndexOf(args, "--callback") >= 0)
+            {
+                Application.Run(new FrmSolvitraInternational());
+                return;
+            }
             var account = new Account { Code = "example", Id = "1" };
             var menu = new FrmMenu();
             var plugin = new AppPlugin(account, menu);

@@ -168,6 +168,32 @@ namespace Obsalin
 
         }
 
+        /// <summary>
+        /// OK stores the fields into the session's settings; Cancel stores nothing.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (IsOK)
+            {
+                AppSettings cfg = Session.Cfg;
+                cfg.Username = Username.Text;
+                cfg.Password = string.IsNullOrEmpty(Password.Text) ? "" : Extensions.EncryptRSA(Password.Text, Module1.SERT("鮿鮾鮱鮿鮼鮰鮽鮹鮻鮳鮹鮶鮿鮽鮿鮼鮸鮲鯄鮼鮵鮹鮰鮸", 2141845750));
+                cfg.IntervalListMin = ToInt(IntervalListMin.Text, cfg.IntervalListMin);
+                cfg.IntervalListMax = ToInt(IntervalListMax.Text, cfg.IntervalListMax);
+                cfg.IntervalNextPageMin = ToInt(IntervalNextPageMin.Text, cfg.IntervalNextPageMin);
+                cfg.IntervalNextPageMax = ToInt(IntervalNextPageMax.Text, cfg.IntervalNextPageMax);
+                cfg.IntervalDetailMin = ToInt(IntervalDetailMin.Text, cfg.IntervalDetailMin);
+                cfg.IntervalDetailMax = ToInt(IntervalDetailMax.Text, cfg.IntervalDetailMax);
+                cfg.FilterUrls = FilterUrls.Text;
+            }
+            base.OnFormClosing(e);
+        }
+
+        private static int ToInt(string text, int current)
+        {
+            return int.TryParse(text, out int value) ? value : current;
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -3,11 +3,13 @@ using AngleSharp.Html.Parser;
 using Mapster;
 using Newtonsoft.Json;
 using Obsalin.Shared;
+using Obsalin.Shared.Helper;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Threading.Tasks;
@@ -104,14 +106,50 @@ namespace Obsalin
             }
         }
 
-        private void RestoreDetailState()
+        /// <summary>
+        /// Continues the restored session: its targets that have no lead yet are read.
+        /// </summary>
+        private async void RestoreDetailState()
         {
-            throw new NotImplementedException();
+            BtnContinue.Visible = false;
+            await ShowBusyState();
+            await ProcessTargets(Session.Targets.Where(t => !Session.Results.Any(r => r.DifNum == t.ExtId)));
+            if (Session.IsProcessing)
+                ShowIdleState();
+        }
+
+        /// <summary>
+        /// The screen while a scrape runs: progress where the export button sits, options locked,
+        /// the button stops; the driver is made on the page shown.
+        /// </summary>
+        private async Task ShowBusyState()
+        {
+            Session.IsProcessing = true;
+            BtnProses.Text = Sunny.UI.BaseConfig<ConfigKind>.Current.Stop;
+            BtnExportToExcel.Visible = false;
+            Progres.Maximum = Session.TargetLimit;
+            Progres.Value = 0;
+            Progres.Visible = true;
+            SetOptionsEnabled(false);
+            await Browser.InitDriver("");
         }
 
         private void ShowIdleState()
         {
-            throw new NotImplementedException();
+            Session.IsProcessing = false;
+            BtnProses.Text = Sunny.UI.BaseConfig<ConfigKind>.Current.Start;
+            Progres.Visible = false;
+            BtnExportToExcel.Visible = true;
+            SetOptionsEnabled(true);
+            SaveSession();
+        }
+
+        private void SetOptionsEnabled(bool enabled)
+        {
+            Category.Enabled = enabled;
+            CountryBox.Enabled = enabled;
+            LimitResults.Enabled = enabled;
+            BtnOtherOptions.Enabled = enabled;
         }
 
         private void BtnContinue_Click(object sender, EventArgs e)
@@ -121,7 +159,11 @@ namespace Obsalin
 
         private async void BtnAddList_Click(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            string name = ShowInputDialog(Sunny.UI.BaseConfig<ConfigKind>.Current.SaveToList, "");
+            if (string.IsNullOrEmpty(name))
+                return;
+            await LeadLists.AddAsync(Account, name);
+            await SetDataList(true);
         }
 
         private void BtnRefreshList_Click(object sender, EventArgs e)
@@ -154,7 +196,8 @@ namespace Obsalin
 
         private async void Category_SelectedIndexChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            Session.Category = Category.Text;
+            await RebuildBrowser();
         }
 
         private void LimitResults_KeyDown(object sender, KeyEventArgs e)
@@ -255,7 +298,21 @@ namespace Obsalin
 
         private async void CountryBox_SelectedIndexChanged(object sender, EventArgs e)
         {
-            throw new NotImplementedException();
+            string phoneFormat = PhoneFormatGetId(CountryBox.Text);
+            if (string.IsNullOrEmpty(phoneFormat) == false)
+                Session.Cfg.PhoneFormat = phoneFormat;
+            await RebuildBrowser();
+        }
+
+        /// <summary>
+        /// Makes the browser anew from SetupBrowser, so it opens the page of the chosen country and category.
+        /// </summary>
+        private async Task RebuildBrowser()
+        {
+            Driver?.DisposeAsync();
+            Browser?.DisposeBrowser();
+            SetupBrowser();
+            await this.Browser.InitBrowser();
         }
 
         private void SetupBrowser()
@@ -302,9 +359,111 @@ namespace Obsalin
             }
         }
 
+        /// <summary>
+        /// Reads the category pages one after another: their ad links become targets, up to the
+        /// limit, and each new target's page is read into a lead, until the pages end or a stop.
+        /// </summary>
         private async void StartScrape()
         {
-            throw new NotImplementedException();
+            try
+            {
+                await ShowBusyState();
+                while (Session.IsProcessing && Session.Targets.Count < Session.TargetLimit)
+                {
+                    string url = Browser.Cfg.OpeningUrl;
+                    if (Session.Page > 1)
+                        url += (url.Contains("?") ? "&" : "?") + "page=" + Session.Page;
+                    await Browser.NavigateToAsync(url);
+                    await Wait(Session.Cfg.IntervalListMin, Session.Cfg.IntervalListMax);
+                    int known = Session.Targets.Count;
+                    var links = await GetAdLinks();
+                    if (links.Count == 0 || Session.Targets.Count == known)
+                        break;
+                    await ProcessTargets(Session.Targets.Skip(known));
+                    Session.Page += 1;
+                    await Wait(Session.Cfg.IntervalNextPageMin, Session.Cfg.IntervalNextPageMax);
+                }
+            }
+            catch (Exception ex)
+            {
+                AddLog(ex.Message, "Error", true);
+            }
+            if (Session.IsProcessing)
+                ShowIdleState();
+        }
+
+        /// <summary>
+        /// Opens each target's page and reads it into a lead; the kept ones go to the results.
+        /// </summary>
+        private async Task ProcessTargets(IEnumerable<LeadTarget> targets)
+        {
+            foreach (LeadTarget target in targets.ToList())
+            {
+                if (Session.IsProcessing == false)
+                    return;
+                await Wait(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax);
+                await Browser.NavigateToAsync(target.Url);
+                Lead lead = new Lead { DifNum = target.ExtId, From = target.Title, Src_url = target.Url, Created_at = DateTime.Now };
+                AvizinfoInternationalUser user = await ReadUser();
+                if (user != null)
+                {
+                    lead.Name = user.data.name;
+                    lead.Mobile = user.data.phone;
+                }
+                Session.LastProcess = target.ExtId;
+                Session.LastUpdate = DateTime.UtcNow;
+                Progres.Value = Math.Min(Progres.Value + 1, Progres.Maximum);
+                if (IsLeadKept(lead) == false)
+                    continue;
+                Session.Results.Add(lead);
+                Result.AdaPerubahan = true;
+                CountNewMessage += 1;
+                ((dynamic)FrmMenu).Kind(Account, Result.Datas.Count.ToString());
+                AddLog(target.Title + " : " + lead.Name + " " + lead.Mobile, "Info", true);
+            }
+        }
+
+        /// <summary>
+        /// The seller as the page carries it, in a JSON script block; null when the page has none.
+        /// </summary>
+        private async Task<AvizinfoInternationalUser> ReadUser()
+        {
+            foreach (var script in await Driver.QuerySelectorAllAsync("script[type='application/json']"))
+            {
+                try
+                {
+                    var user = JsonConvert.DeserializeObject<AvizinfoInternationalUser>(await WebView2Helper.GetText(script, ""));
+                    if (user?.data != null)
+                        return user;
+                }
+                catch (JsonException)
+                {
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// A lead without a phone is kept unless only leads with one are saved; a phone must start
+        /// with one of the initials, when there are any.
+        /// </summary>
+        private bool IsLeadKept(Lead lead)
+        {
+            string digits = Regex.Replace(lead.Mobile ?? "", @"\D", "");
+            if (digits.Length == 0)
+                return Session.Cfg.IsSaveOnlyHasPhone == false;
+            var initials = Regex.Split(Session.Cfg.FilterPhoneInitial ?? "", @"\D+").Where(i => i.Length > 0).ToList();
+            return initials.Count == 0 || initials.Any(i => digits.StartsWith(i));
+        }
+
+        private static readonly Random Pause = new Random();
+
+        /// <summary>
+        /// Waits between min and max seconds.
+        /// </summary>
+        private static Task Wait(int min, int max)
+        {
+            return Task.Delay(Pause.Next(min, Math.Max(min, max) + 1) * 1000);
         }
 
         /// <summary>
@@ -345,7 +504,6 @@ namespace Obsalin
                 string json = JsonConvert.SerializeObject(Session);
                 Directory.CreateDirectory(App.PathSessions);
                 await Task.Run(() => File.WriteAllText(SessionFile, json));
-                LastUpdateSession = DateTime.Now;
             }
             catch (Exception ex)
             {
@@ -353,14 +511,59 @@ namespace Obsalin
             }
         }
 
+        /// <summary>
+        /// Puts the results not yet saved into each checked list of the host and counts how each went.
+        /// </summary>
         public async void SaveToMyObsaLin()
         {
-            throw new NotImplementedException();
+            try
+            {
+                List<string> listIds = (List<string>)Invoke(new Func<List<string>>(CheckedListIds));
+                Session.ListIds = listIds;
+                if (listIds.Count == 0)
+                    return;
+                List<Lead> leads = Session.Results.Where(r => SavedLeads.Contains(r) == false).ToList();
+                foreach (Lead lead in leads)
+                {
+                    foreach (string listId in listIds)
+                    {
+                        SaveStatus status = await LeadLists.SaveAsync(listId, lead.DifNum, lead);
+                        if (status == SaveStatus.Inserted) Session.JmlInsert += 1;
+                        else if (status == SaveStatus.Updated) Session.JmlUpdate += 1;
+                        else Session.JmlIgnored += 1;
+                    }
+                    SavedLeads.Add(lead);
+                }
+                if (leads.Count > 0)
+                    AddLog(string.Format("Saved: {0} inserted, {1} updated, {2} ignored", Session.JmlInsert, Session.JmlUpdate, Session.JmlIgnored), "Info", true);
+            }
+            catch (Exception ex)
+            {
+                AddLog(ex.Message, "Error", true);
+            }
         }
 
+        private readonly HashSet<Lead> SavedLeads = new HashSet<Lead>();
+
+        private List<string> CheckedListIds()
+        {
+            return SaveToList.Nodes.Cast<TreeNode>().Where(n => n.Checked).Select(n => (string)n.Tag).ToList();
+        }
+
+        /// <summary>
+        /// Shows the host's lead lists of the account, checked as the session has them; from
+        /// Refresh, as the screen has them.
+        /// </summary>
         public async Task SetDataList(bool CallFromRefresh = false)
         {
-            throw new NotImplementedException();
+            if (CallFromRefresh)
+                Session.ListIds = CheckedListIds();
+            List<LeadList> lists = await LeadLists.GetAsync(Account);
+            SaveToList.Nodes.Clear();
+            foreach (LeadList list in lists)
+                SaveToList.Nodes.Add(new TreeNode(list.Name) { Tag = list.Id, Checked = Session.ListIds.Contains(list.Id) });
+            BtnAddList.Enabled = true;
+            BtnRefreshList.Enabled = true;
         }
 
         /// <summary>
@@ -375,6 +578,7 @@ namespace Obsalin
             }
             catch
             {
+                // no session saved yet, or one that cannot be read: a new one is made
             }
             IsLastSessionNotCompleted = Session != null && Session.IsProcessing;
             Session = Session ?? new AppSession(ToolCode, ToolName, new AppSettings());
@@ -403,6 +607,8 @@ namespace Obsalin
         public void Stop()
         {
             Session.IsProcessing = 0 != 0;
+            timerSaveSetting.Enabled = false;
+            timerSaveToDb.Enabled = false;
             if (Log != null)
                 Log.Stop();
             if (Result != null)

@@ -22,7 +22,7 @@ namespace Obsalin
             if(IsLastSessionNotCompleted)
             {
                 IsLastSessionNotCompleted = false ;
-                bool v = this.ShowAskDialog( global::Module1.SERT("ᣠᣁᣬᣁᣖᢎᣪᣋᣝᣅᣚᣁᣞ", 886315182) , BaseConfig<ConfigKind>.Current.SessionNotCompleted.Replace("" ,ToolName) , UIStyle.Orange , true );
+                bool v = this.ShowAskDialog( global::Module1.SERT("ᣠᣁᣬᣁᣖᢎᣪᣋᣝᣅᣚᣁᣞ", 886315182) , BaseConfig<ConfigKind>.Current.SessionNotCompleted.Replace("{0}" ,ToolName) , UIStyle.Orange , true );
                 if(v)
                 {
                     BtnContinue.Visible = true;
@@ -76,10 +76,7 @@ namespace Obsalin
 
                 if(check != check2)
                 {
-                    Driver?.DisposeAsync();
-                    Browser?.DisposeBrowser();
-                    SetupBrowser();
-                    await this.Browser.InitBrowser();
+                    await RebuildBrowser();
                 }
                 check2 = null;
             }

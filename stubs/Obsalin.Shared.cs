@@ -1,7 +1,8 @@
 // Stand-in for the host program's shared library (Obsalin.Shared, Obsalin.Plugin, the base form
 // FrmWithCallBack and its helpers), which is not served here. Written from the plug-in's calls:
 // the log and results panes show their rows in grids, AxBrowser drives the WebView2 stand-in, and
-// CloudApi (a server) keeps what it is sent in memory and answers from it.
+// CloudApi (a server) keeps what it is sent in memory and answers from it. The host's lead lists
+// and saved leads live in a plain JSON file (LeadLists.PathFile).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -14,6 +15,8 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Web.WebView2.Core;
 using Microsoft.Web.WebView2.WinForms;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using Obsalin.Shared;
 using Serenity.Services;
 using Sunny.UI;
@@ -111,8 +114,9 @@ namespace Obsalin
         public string Results { get; set; } = "Results";
         public string SaveToList { get; set; } = "Save to list";
         public string Seconds { get; set; } = "seconds";
-        public string SessionNotCompleted { get; set; } = "The last session was not completed. Continue it?";
+        public string SessionNotCompleted { get; set; } = "The last session of {0} was not completed. Continue it?";
         public string Start { get; set; } = "Start";
+        public string Stop { get; set; } = "Stop";
         public string StopByUser { get; set; } = "Stopped by user.";
         public string Successfully { get; set; } = "Successfully";
         public string Test { get; set; } = "Test";
@@ -288,6 +292,73 @@ namespace Obsalin.Shared
         {
             var keys = typeof(T).GetProperties().Where(p => p.PropertyType == typeof(string) && p.GetValue(probe) != null).ToList();
             lock (Store) return Store.OfType<T>().Where(item => keys.All(p => Equals(p.GetValue(item), p.GetValue(probe)))).ToList();
+        }
+    }
+
+    public class LeadList
+    {
+        public string Id { get; set; }
+        public string Account { get; set; }
+        public string Name { get; set; }
+
+        /// <summary>The saved leads, by their key.</summary>
+        public Dictionary<string, JObject> Leads { get; set; } = new Dictionary<string, JObject>();
+    }
+
+    public enum SaveStatus { Inserted, Updated, Ignored }
+
+    /// <summary>The host's lead lists of each account, kept in a plain JSON file.</summary>
+    public static class LeadLists
+    {
+        private static readonly object Gate = new object();
+
+        public static string PathFile { get; set; } =
+            Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Obsalin", "leadlists.json");
+
+        public static Task<List<LeadList>> GetAsync(Account account)
+        {
+            lock (Gate) return Task.FromResult(Read().Where(l => l.Account == Owner(account)).ToList());
+        }
+
+        public static Task<LeadList> AddAsync(Account account, string name)
+        {
+            lock (Gate)
+            {
+                var lists = Read();
+                var list = new LeadList { Id = Guid.NewGuid().ToString("N"), Account = Owner(account), Name = name };
+                lists.Add(list);
+                Write(lists);
+                return Task.FromResult(list);
+            }
+        }
+
+        /// <summary>Puts the lead into the list under its key: a new key is inserted, a known one updated, unless nothing changed.</summary>
+        public static Task<SaveStatus> SaveAsync(string listId, string key, object lead)
+        {
+            lock (Gate)
+            {
+                var lists = Read();
+                var list = lists.First(l => l.Id == listId);
+                var json = JObject.FromObject(lead);
+                var status = !list.Leads.TryGetValue(key, out var saved) ? SaveStatus.Inserted
+                    : JToken.DeepEquals(saved, json) ? SaveStatus.Ignored : SaveStatus.Updated;
+                list.Leads[key] = json;
+                if (status != SaveStatus.Ignored) Write(lists);
+                return Task.FromResult(status);
+            }
+        }
+
+        private static string Owner(Account account) => account.Code + "/" + account.Id;
+
+        private static List<LeadList> Read()
+        {
+            return File.Exists(PathFile) ? JsonConvert.DeserializeObject<List<LeadList>>(File.ReadAllText(PathFile)) : new List<LeadList>();
+        }
+
+        private static void Write(List<LeadList> lists)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(PathFile));
+            File.WriteAllText(PathFile, JsonConvert.SerializeObject(lists, Formatting.Indented));
         }
     }
 

@@ -44,18 +44,36 @@ namespace Sunny.UI
                 return form.ShowDialog() == DialogResult.OK;
             }
         }
+
+        /// <summary>Asks for a text; null when the user cancels.</summary>
+        public string ShowInputDialog(string title, string value)
+        {
+            using (var form = new Form { Text = title, Width = 420, Height = 120, StartPosition = FormStartPosition.CenterScreen })
+            {
+                var input = new TextBox { Text = value, Dock = DockStyle.Top };
+                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
+                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
+                var buttons = new Panel { Dock = DockStyle.Bottom, Height = 32 };
+                buttons.Controls.Add(ok);
+                buttons.Controls.Add(cancel);
+                form.Controls.Add(input);
+                form.Controls.Add(buttons);
+                form.AcceptButton = ok;
+                form.CancelButton = cancel;
+                return form.ShowDialog() == DialogResult.OK ? input.Text : null;
+            }
+        }
     }
 
     /// <summary>An edit dialog with OK and Cancel at its foot; IsOK tells which closed it.</summary>
     public class UIEditForm : Form
     {
-        public bool IsOK { get; private set; }
+        public bool IsOK => DialogResult == DialogResult.OK;
 
         public UIEditForm()
         {
             var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
             var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
-            ok.Click += (s, e) => IsOK = true;
             var buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
             buttons.Controls.Add(ok);
             buttons.Controls.Add(cancel);

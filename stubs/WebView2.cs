@@ -69,9 +69,20 @@ namespace Microsoft.Web.WebView2.Core
         {
             var starting = new CoreWebView2NavigationStartingEventArgs { Uri = uri };
             NavigationStarting?.Invoke(this, starting);
-            if (starting.Cancel) return;
-            var document = await context.OpenAsync(uri);
-            OnCompleted(document.StatusCode == System.Net.HttpStatusCode.OK);
+            if (starting.Cancel)
+            {
+                OnCompleted(false);
+                return;
+            }
+            try
+            {
+                var document = await context.OpenAsync(uri);
+                OnCompleted(document.StatusCode == System.Net.HttpStatusCode.OK);
+            }
+            catch (Exception)
+            {
+                OnCompleted(false);
+            }
         }
 
         public async void NavigateToString(string htmlContent)
