@@ -7,7 +7,10 @@ using System.Threading;
 using System.Windows.Forms;
 using Obsalin;
 using Obsalin.Shared;
+using Sunny.UI;
 using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Tests
 {
@@ -25,18 +28,20 @@ namespace Tests
         {
             Environment.SetEnvironmentVariable("STUB_PAGES", Pages);
             var ready = new ManualResetEventSlim();
+            SynchronizationContext made = null;
             var thread = new Thread(() =>
             {
                 Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
                 Application.ThreadException += (s, e) => { lock (Errors) Errors.Add(e.Exception); };
-                context = new WindowsFormsSynchronizationContext();
-                SynchronizationContext.SetSynchronizationContext(context);
+                made = new WindowsFormsSynchronizationContext();
+                SynchronizationContext.SetSynchronizationContext(made);
                 ready.Set();
                 Application.Run();
             }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             ready.Wait();
+            context = made;
         }
 
         public static T Get<T>(Func<T> func)
@@ -61,7 +66,7 @@ namespace Tests
         {
             for (var waited = 0; !Get(condition); waited += 50)
             {
-                Assert.True(waited < timeout, "timed out waiting");
+                Assert.True(waited < timeout, "timed out waiting " + string.Join("; ", Errors));
                 Thread.Sleep(50);
             }
         }
@@ -75,6 +80,21 @@ namespace Tests
             Do(() => button.PerformClick());
         }
 
+        /// <summary>Types the text into the open modal dialog's box and answers OK.</summary>
+        public static void Input(string text)
+        {
+            Until(() => Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Controls.OfType<TextBox>().Any()));
+            Do(() => Application.OpenForms.Cast<Form>().First(f => f.Modal).Controls.OfType<TextBox>().Single().Text = text);
+            Answer(DialogResult.OK);
+        }
+
+        public static T Open<T>(Func<T, bool> match = null) where T : Form
+        {
+            T form = null;
+            Until(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault(match ?? (f => true))) != null);
+            return form;
+        }
+
         private static IEnumerable<Control> Descendants(Control control) => new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Descendants));
 
         public static T Field<T>(object owner, string name)
@@ -85,6 +105,13 @@ namespace Tests
         public static object Call(object owner, string name, params object[] args)
         {
             return owner.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(owner, args);
+        }
+
+        /// <summary>The file's text; "" while it is missing or being written.</summary>
+        public static string Read(string file)
+        {
+            try { return File.ReadAllText(file); }
+            catch (IOException) { return ""; }
         }
 
         /// <summary>Writes the page that the browser stand-in reads for the address.</summary>
@@ -113,20 +140,32 @@ namespace Tests
         public readonly Menu Menu = new Menu();
         public FrmSolvitraInternational Form => App.FrmPlugin;
 
-        public Plugin(string sessions = null, bool start = true)
+        public static string NewFolder() => Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "sessions-" + Guid.NewGuid().ToString("N"))).FullName + Path.DirectorySeparatorChar;
+
+        public Plugin(string sessions = null)
         {
-            Obsalin.App.PathSessions = sessions ?? Path.Combine(Path.GetTempPath(), "sessions-" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+            Obsalin.App.PathSessions = sessions ?? NewFolder();
+            LeadLists.PathFile = Obsalin.App.PathSessions + "leadlists.json";
             App = Ui.Get(() => new AppPlugin(new Account { Code = "test", Id = "7" }, Menu));
-            if (!start) return;
             Ui.Do(() => App.PluginForm().Show());
-            Ui.Do(() => App.Start());
-            Ui.Until(() => Ui.Field<Control>(Form, "BtnProses").Enabled);
+            Ui.Post(() => App.Start());
+            Ui.Until(() => Ui.Field<AppSession>(Form, "Session")?.Logs.Any(l => l.Message == BaseConfig<ConfigKind>.Current.ReadyToStart) == true);
         }
 
         public T Field<T>(string name) => Ui.Get(() => Ui.Field<T>(Form, name));
 
         public AppSession Session => Field<AppSession>("Session");
 
-        public void Dispose() => Ui.Do(() => { App.Stop(); App.PluginForm().Close(); });
+        /// <summary>Stops the plug-in as the host does; fails on any error its handlers threw meanwhile.</summary>
+        public void Dispose()
+        {
+            Ui.Do(() => { if (!Form.IsDisposed) App.Stop(); App.PluginForm().Close(); });
+            lock (Ui.Errors)
+            {
+                var errors = Ui.Errors.ToList();
+                Ui.Errors.Clear();
+                Assert.Empty(errors);
+            }
+        }
     }
 }
