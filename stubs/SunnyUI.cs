@@ -32,15 +32,8 @@ namespace Sunny.UI
         {
             using (var form = new Form { Text = title, Width = 420, Height = 180, StartPosition = FormStartPosition.CenterScreen })
             {
-                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
-                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
-                var buttons = new Panel { Dock = DockStyle.Bottom, Height = 32 };
-                buttons.Controls.Add(ok);
-                buttons.Controls.Add(cancel);
                 form.Controls.Add(new Label { Text = message, Dock = DockStyle.Fill });
-                form.Controls.Add(buttons);
-                form.AcceptButton = ok;
-                form.CancelButton = cancel;
+                UIEditForm.AddButtons(form);
                 return form.ShowDialog() == DialogResult.OK;
             }
         }
@@ -51,15 +44,8 @@ namespace Sunny.UI
             using (var form = new Form { Text = title, Width = 420, Height = 120, StartPosition = FormStartPosition.CenterScreen })
             {
                 var input = new TextBox { Text = value, Dock = DockStyle.Top };
-                var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
-                var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
-                var buttons = new Panel { Dock = DockStyle.Bottom, Height = 32 };
-                buttons.Controls.Add(ok);
-                buttons.Controls.Add(cancel);
                 form.Controls.Add(input);
-                form.Controls.Add(buttons);
-                form.AcceptButton = ok;
-                form.CancelButton = cancel;
+                UIEditForm.AddButtons(form);
                 return form.ShowDialog() == DialogResult.OK ? input.Text : null;
             }
         }
@@ -72,14 +58,20 @@ namespace Sunny.UI
 
         public UIEditForm()
         {
+            AddButtons(this);
+        }
+
+        /// <summary>Puts OK and Cancel at the foot of the form; each closes it with its answer.</summary>
+        internal static void AddButtons(Form form)
+        {
             var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Dock = DockStyle.Right };
             var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
             var buttons = new Panel { Dock = DockStyle.Bottom, Height = 36 };
             buttons.Controls.Add(ok);
             buttons.Controls.Add(cancel);
-            Controls.Add(buttons);
-            AcceptButton = ok;
-            CancelButton = cancel;
+            form.Controls.Add(buttons);
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
         }
 
         public void Render()
