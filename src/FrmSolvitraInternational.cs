@@ -445,14 +445,19 @@ namespace Obsalin
 
         /// <summary>
         /// A lead without a phone is kept unless only leads with one are saved; a phone must start
-        /// with one of the initials, when there are any.
+        /// with one of the beginnings that the options dialog lists (the phone format's code and an
+        /// initial), when there are any initials.
         /// </summary>
         private bool IsLeadKept(Lead lead)
         {
             string digits = Regex.Replace(lead.Mobile ?? "", @"\D", "");
             if (digits.Length == 0)
                 return Session.Cfg.IsSaveOnlyHasPhone == false;
-            var initials = Regex.Split(Session.Cfg.FilterPhoneInitial ?? "", @"\D+").Where(i => i.Length > 0).ToList();
+            string code = Regex.Replace(StringHelper.GetBetween(Session.Cfg.PhoneFormat ?? "", Module1.SERT("来", 440100685), Module1.SERT("쮅", 228182956)), @"\D", "");
+            var initials = (code.Length == 0
+                    ? Regex.Split(Session.Cfg.FilterPhoneInitial ?? "", @"\D+")
+                    : (Session.Cfg.FilterPhoneInitial ?? "").Split(new[] { Module1.SERT("\uDEF2", 1431101129) }, StringSplitOptions.None).Select(i => Regex.Replace(i, @"\D", "")))
+                .Where(i => i.Length > 0).Select(i => code + i).ToList();
             return initials.Count == 0 || initials.Any(i => digits.StartsWith(i));
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using Obsalin;
@@ -103,13 +104,33 @@ namespace Tests
             p.Dispose();
         }
 
-        [Fact]
-        public void Filters_KeepOnlyLeadsWithAPhoneThatStartsWithAnInitial()
+        /// <summary>The digits that the options dialog puts before each initial for this phone format: where its lines for initials 5 and 6 part.</summary>
+        private static string Code(string format) => Ui.Get(() =>
         {
-            var p = Continue(Quick(true, "29, 44"),
-                ("4", "Bike", User("Ann", "+29 111")), ("5", "Car", User("Bob", "33 222")),
-                ("6", "Sofa", User("Cid", null)), ("7", "Lamp", User("Dan", "44-555")));
-            Assert.Equal(new[] { "Ann", "Dan" }, p.Session.Results.Select(r => r.Name));
+            using (var dialog = new FrmFreeadsInternationalSetting(new AppSession("c", "n", new AppSettings { PhoneFormat = format })))
+            {
+                dialog.SetCfg(new AppSettings { PhoneFormat = format });
+                string Line(string initial)
+                {
+                    Ui.Field<TextBox>(dialog, "FilterPhoneInitial").Text = initial;
+                    dialog.SetFilterPhoneInitial();
+                    return Ui.Field<Label>(dialog, "FilterPhoneInitialInfo").Text;
+                }
+                string five = Line("5"), six = Line("6");
+                return Regex.Replace(five.Substring(0, Enumerable.Range(0, five.Length).First(i => five[i] != six[i])), @"\D", "");
+            }
+        });
+
+        [Fact]
+        public void Filters_KeepOnlyLeadsWithAPhoneThatStartsWithTheFormatsCodeAndAnInitial()
+        {
+            var cfg = Quick(true, "29");
+            var code = Code(cfg.PhoneFormat);
+            Assert.NotEmpty(code);
+            var p = Continue(cfg,
+                ("4", "Bike", User("Ann", "+" + code + " 29 111")), ("5", "Car", User("Bob", "29 222")),
+                ("6", "Sofa", User("Cid", null)), ("7", "Lamp", User("Dan", code + "-44-555")));
+            Assert.Equal(new[] { "Ann" }, p.Session.Results.Select(r => r.Name));
             p.Dispose();
         }
 
