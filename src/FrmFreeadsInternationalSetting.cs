@@ -123,7 +123,7 @@ namespace Obsalin
             LblOptions.Text = lang.Options;
             IsSaveOnlyHasPhone.Text = lang.IsSaveOnlyHasPhone;
             LblInterval.Text = lang.Interval;
-            LblIntervalList.Text = lang.GetDetail;
+            LblIntervalList.Text = lang.GetList;
             LblIntervalNextPage.Text = lang.NextPage;
             LblIntervalDetail.Text = lang.GetDetail;
             LblSecond1.Text = lang.Seconds;

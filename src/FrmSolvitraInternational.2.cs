@@ -82,10 +82,10 @@ namespace Obsalin
         {
             for (int i = 0; i <= 100; i++)
             {
-                Thread.Sleep(40);
+                await Task.Delay(40);
                 await Browser.WebView.ExecuteScriptAsync($"scrollTo(0, {i * 32})");
             }
-            Thread.Sleep(2000);
+            await Task.Delay(2000);
         }
         public async Task<List<HtmlElement>> GetList()
         {
@@ -106,7 +106,7 @@ namespace Obsalin
             CT.Dt.Rows.Clear();
             elements = elements.Take(CT.LimitResults).ToList();
 
-            for (var i = 0; i < 1; i++)
+            for (var i = 0; i < elements.Count; i++)
             {
                 string json = await Browser.WebView.ExecuteScriptAsync($@"document.getElementsByClassName('header-viewdetail')[{i}].click()");
             }

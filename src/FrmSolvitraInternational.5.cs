@@ -103,7 +103,7 @@ public partial class FrmSolvitraInternational : FrmWithCallBack
 
                     step = 10;
 
-                    if (!string.IsNullOrEmpty(bctt))
+                    if (!string.IsNullOrEmpty(bctt) && href != null)
                     {
                         var extId = href.GetBetween("ꦹꦴꧽꦹꧽ",
                             "笱筵");

@@ -88,7 +88,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-
+                this.AddLog("等待数据：" + ex.Message);
             }
         }
         public static DateTime GetDatetimeWithoutMilliseconds(DateTime dateTime)
@@ -258,6 +258,7 @@ namespace Obsalin
             SaveRequest<Pluginsetting> saveRequest = new SaveRequest<Pluginsetting>();
             saveRequest.Entity = new Pluginsetting();
             saveRequest.Entity.Logname = logname;
+            saveRequest.Entity.Status = 1;
 
             var pluginSetting = await CloudApi.GetPluginsetting(saveRequest);
 
@@ -294,12 +295,12 @@ namespace Obsalin
         }
         private async void SavedDataAsync(bool SaveData)
         {
-            await Task.Run(() =>
+            await Task.Run(async () =>
             {
-                this.Invoke(new Action(async () =>
+                await (Task)this.Invoke(new Func<Task>(async () =>
                 {
 
-                    await IsHasPluginsetting();
+                    if (!await IsHasPluginsetting()) return;
 
                     var url = await WebViewControl.CoreWebView2.ExecuteScriptAsync("encodeURI(document.URL)");
                     var remark = GetRemarkFromPage();
@@ -441,9 +442,9 @@ namespace Obsalin
 
             CheckObjectClass();
         }
-        private void CheckObjectClass()
+        private async void CheckObjectClass()
         {         
-            var url = WebViewControl.CoreWebView2.ExecuteScriptAsync("encodeURI(document.URL)").Result;          
+            var url = await WebViewControl.CoreWebView2.ExecuteScriptAsync("encodeURI(document.URL)");          
             
             WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('#js-session-info span').click()");
             

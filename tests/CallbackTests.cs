@@ -1,7 +1,10 @@
+using System;
 using System.Linq;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Obsalin;
+using Obsalin.Shared;
 using Sunny.UI;
 using Xunit;
 
@@ -42,6 +45,32 @@ namespace Tests
             Ui.Do(() => form.WebViewControl.ExecuteScriptAsync("document.querySelector('button').click()"));
             Assert.Equal("", reported);
             Ui.Until(() => loads == 2);
+            Ui.Do(() => form.Close());
+            Assert.Empty(Ui.Errors);
+        }
+
+        [Fact]
+        public void AccountCheck_PassesAnAccountThatTheConfigTableHoldsEnabled()
+        {
+            const string url = "http://ads.test/enabled/";
+            Ui.Page(url, "<html><head><title>enabled-seller</title></head></html>");
+            var setting = Activator.CreateInstance(typeof(FrmSolvitraInternational).Assembly.GetType("Obsalin.Pluginsetting"));
+            setting.GetType().GetProperty("Logname").SetValue(setting, "enabled-seller");
+            setting.GetType().GetProperty("Status").SetValue(setting, 1);
+            CloudApi.SolvitraAPIPost("", setting);
+            var form = Ui.Get(() => new FrmSolvitraInternational());
+            var loads = 0;
+            Ui.Do(() =>
+            {
+                form.Show();
+                form.WebViewControl.NavigationCompleted += (s, e) => loads++;
+                form.WebViewControl.Source = new Uri(url);
+            });
+            Ui.Until(() => loads == 1);
+            Task<bool> check = null;
+            Ui.Post(() => check = (Task<bool>)Ui.Call(form, "IsHasPluginsetting"));
+            Ui.Until(() => check?.IsCompleted == true);
+            Assert.True(check.Result);
             Ui.Do(() => form.Close());
             Assert.Empty(Ui.Errors);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -169,21 +170,31 @@ namespace Tests
             Ui.Until(() => run("document.body.textContent").Contains("37"));
 
             const string list = "http://ads.test/list/";
-            Ui.Page(list, "<html><body><a class=\"header-viewdetail\" href=\"/detail/1\">a</a><a class=\"header-viewdetail\" href=\"/detail/2\">b</a></body></html>");
-            Ui.Page("http://ads.test/detail/1", "<html><head><title>Detail one</title></head></html>");
+            Ui.Page(list, "<html><body>" + string.Concat("abc".Select(c => $"<a class=\"header-viewdetail\" onclick=\"chrome.webview.hostObjects.clicks.Add('{c}')\">{c}</a>")) + "</body></html>");
+            var clicks = new Clicks();
+            Ui.Do(() => browser.WebView.CoreWebView2.AddHostObjectToScript("clicks", clicks));
             Ui.Do(() => browser.MoveToUri(list));
             Ui.Until(() => run("document.URL") == "\"" + list + "\"");
             var links = Ui.Get(() => p.Form.GetList());
             Ui.Until(() => links.IsCompleted);
-            Assert.Equal(2, links.Result.Count);
+            Assert.Equal(3, links.Result.Count);
 
             Ui.Do(() => p.Form.ScrollAndNextPage());
-            Assert.Equal("3200", run("scrollY"));
+            Ui.Until(() => run("scrollY") == "3200");
 
             CT.CurrentUrl = list;
+            CT.LimitResults = 2;
             Ui.Do(() => p.Form.GetDetail());
-            Ui.Until(() => run("document.title") == "\"Detail one\"");
+            Ui.Until(() => clicks.Names.Count >= 2);
+            Assert.Equal(new[] { "a", "b" }, clicks.Names);
             p.Dispose();
+        }
+
+        public class Clicks
+        {
+            public readonly List<string> Names = new List<string>();
+
+            public void Add(string name) => Names.Add(name);
         }
     }
 }
