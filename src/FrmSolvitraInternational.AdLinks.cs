@@ -73,8 +73,7 @@ public partial class FrmSolvitraInternational : FrmWithCallBack
                 if (Session.Targets.Count >= Session.TargetLimit) break;
 
                 step = 6;
-                var outHtml = "";
-                outHtml = LstStr[currentProcess];
+                var outHtml = LstStr[currentProcess];
 
 
                 var resDoc = Parser.ParseDocument(outHtml);

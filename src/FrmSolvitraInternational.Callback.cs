@@ -486,7 +486,6 @@ namespace Obsalin
 
                     transform.source = "FSolvitraInter";
                     transform.taskid = global::Module1.TemplSopSolvitra;
-                    SaveRequest<Account> saveRequest = new SaveRequest<Account>();
 
                     var accountModel = await CloudApi.GetAccount(logname);
                     if (accountModel.Data == null)
@@ -543,8 +542,6 @@ namespace Obsalin
 
                     transform.source = "FSolvitraInter";
                     transform.taskid = global::Module1.TemplSopSolvitra;
-                    SaveRequest<Account> saveRequest = new SaveRequest<Account>();
-                    saveRequest.Entity = transform;
 
                     var accountModel = await CloudApi.GetAccount(logname);
                     if (accountModel.Data != null)

@@ -78,12 +78,9 @@ namespace Obsalin
                 {
                     await RebuildBrowser();
                 }
-                check2 = null;
             }
 
             frm.Dispose();
-
-            check = null;
           }
 
         private async void RefreshList_Click(object sender, EventArgs e)
@@ -97,11 +94,9 @@ namespace Obsalin
 
         private void WaitingMessage(int inSecond = 2)
         {
-            ((Action)(() => { 
-                                  Waiting.Visible = true;
-                                  this.TimerWaiting.Interval = inSecond * 1000;                               
-                                  this.TimerWaiting.Start() ;
-            })) (); 
+            Waiting.Visible = true;
+            this.TimerWaiting.Interval = inSecond * 1000;
+            this.TimerWaiting.Start() ;
         }
 
         #endregion

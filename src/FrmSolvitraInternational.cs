@@ -177,7 +177,7 @@ namespace Obsalin
 
         private void BtnActions_Click(object sender, EventArgs e)
         {
-            Sunny.UI.ControlEx.ShowContextMenuStrip((Control)BtnActions, MnActions, 0, ((Control)BtnActions).Height);
+            Sunny.UI.ControlEx.ShowContextMenuStrip(BtnActions, MnActions, 0, BtnActions.Height);
         }
 
         private void BtnOtherOptions_Click(object sender, EventArgs e)
@@ -204,8 +204,8 @@ namespace Obsalin
         {
             if (e.KeyCode == Keys.Enter)
             {
-                e.Handled = (-3 != 0);
-                this.BtnProses_Click((object)this, (EventArgs)e);
+                e.Handled = true;
+                this.BtnProses_Click(this, e);
             }
         }
 
@@ -321,13 +321,7 @@ namespace Obsalin
             try
             {
                 step = 1;
-                string[] folderParts = new string[5];
-                folderParts[0] = App.PathSessions;
-                folderParts[1] = this.Account.Code;
-                folderParts[2] = global::Module1.SERT("Ổ", 554376953);
-                folderParts[3] = this.Account.Id;
-                folderParts[4] = global::Module1.SERT("䖇", 2043692507);
-                string sessionFolder = String.Concat(folderParts);
+                string sessionFolder = App.PathSessions + this.Account.Code + global::Module1.SERT("Ổ", 554376953) + this.Account.Id + global::Module1.SERT("䖇", 2043692507);
                 string categoryId = GetCategoryId(Session.Category);
                 string countryUrl = GetCountryGet(CountryBox.Text);
                 string openingUrl = countryUrl + global::Module1.SERT("뱧", 794410056) + categoryId;
@@ -354,7 +348,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                string message = string.Format(global::Module1.SERT("ꞛꞭꞼꞽꞸ꞊ꞺꞧꞿꞻꞭꞺ\uA7E8ꞻꞼꞭꞸ\uA7E8Ꭓꟸꞵ\uA7E8ꟲ\uA7E8Ꭓꟹꞵ", 1680713672), (object)step, (object)ex.Message);
+                string message = string.Format(global::Module1.SERT("ꞛꞭꞼꞽꞸ꞊ꞺꞧꞿꞻꞭꞺ\uA7E8ꞻꞼꞭꞸ\uA7E8Ꭓꟸꞵ\uA7E8ꟲ\uA7E8Ꭓꟹꞵ", 1680713672), step, ex.Message);
                 AddLog(message, global::Module1.SERT("śŬŬűŬ", 1605566750), true);
             }
         }
@@ -611,7 +605,7 @@ namespace Obsalin
 
         public void Stop()
         {
-            Session.IsProcessing = 0 != 0;
+            Session.IsProcessing = false;
             timerSaveSetting.Enabled = false;
             timerSaveToDb.Enabled = false;
             if (Log != null)
