@@ -15,14 +15,14 @@ namespace Obsalin
             this.LblSecond1 = new Sunny.UI.UILabel();
             this.IntervalListMin = new Sunny.UI.UITextBox();
             this.LblIntervalList = new Sunny.UI.UILabel();
-            this.uiLabel11 = new Sunny.UI.UILabel();
+            this.LblDash1 = new Sunny.UI.UILabel();
             this.IntervalListMax = new Sunny.UI.UITextBox();
-            this.uiLabel7 = new Sunny.UI.UILabel();
+            this.LblDash2 = new Sunny.UI.UILabel();
             this.IntervalNextPageMax = new Sunny.UI.UITextBox();
             this.LblSecond2 = new Sunny.UI.UILabel();
             this.IntervalNextPageMin = new Sunny.UI.UITextBox();
             this.LblIntervalNextPage = new Sunny.UI.UILabel();
-            this.uiLabel1 = new Sunny.UI.UILabel();
+            this.LblDash3 = new Sunny.UI.UILabel();
             this.IntervalDetailMax = new Sunny.UI.UITextBox();
             this.LblSecond3 = new Sunny.UI.UILabel();
             this.IntervalDetailMin = new Sunny.UI.UITextBox();
@@ -72,17 +72,17 @@ namespace Obsalin
             this.TabOptions.Controls.Add(this.LblInterval);
             this.TabOptions.Controls.Add(this.LblIntervalList);
             this.TabOptions.Controls.Add(this.IntervalListMin);
-            this.TabOptions.Controls.Add(this.uiLabel11);
+            this.TabOptions.Controls.Add(this.LblDash1);
             this.TabOptions.Controls.Add(this.IntervalListMax);
             this.TabOptions.Controls.Add(this.LblSecond1);
             this.TabOptions.Controls.Add(this.LblIntervalNextPage);
             this.TabOptions.Controls.Add(this.IntervalNextPageMin);
-            this.TabOptions.Controls.Add(this.uiLabel7);
+            this.TabOptions.Controls.Add(this.LblDash2);
             this.TabOptions.Controls.Add(this.IntervalNextPageMax);
             this.TabOptions.Controls.Add(this.LblSecond2);
             this.TabOptions.Controls.Add(this.LblIntervalDetail);
             this.TabOptions.Controls.Add(this.IntervalDetailMin);
-            this.TabOptions.Controls.Add(this.uiLabel1);
+            this.TabOptions.Controls.Add(this.LblDash3);
             this.TabOptions.Controls.Add(this.IntervalDetailMax);
             this.TabOptions.Controls.Add(this.LblSecond3);
             this.TabOptions.Controls.Add(this.BtnReset);
@@ -234,14 +234,14 @@ namespace Obsalin
             this.IntervalListMin.TabIndex = 14;
             this.IntervalListMin.Type = Sunny.UI.UITextBox.UIEditType.Integer;
             // 
-            // uiLabel11
+            // LblDash1
             // 
-            this.uiLabel11.Location = new global::System.Drawing.Point(212, 264);
-            this.uiLabel11.Name = "uiLabel11";
-            this.uiLabel11.Size = new global::System.Drawing.Size(16, 23);
-            this.uiLabel11.TabIndex = 15;
-            this.uiLabel11.Text = "-";
-            this.uiLabel11.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
+            this.LblDash1.Location = new global::System.Drawing.Point(212, 264);
+            this.LblDash1.Name = "LblDash1";
+            this.LblDash1.Size = new global::System.Drawing.Size(16, 23);
+            this.LblDash1.TabIndex = 15;
+            this.LblDash1.Text = "-";
+            this.LblDash1.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // IntervalListMax
             // 
@@ -277,14 +277,14 @@ namespace Obsalin
             this.IntervalNextPageMin.TabIndex = 19;
             this.IntervalNextPageMin.Type = Sunny.UI.UITextBox.UIEditType.Integer;
             // 
-            // uiLabel7
+            // LblDash2
             // 
-            this.uiLabel7.Location = new global::System.Drawing.Point(212, 292);
-            this.uiLabel7.Name = "uiLabel7";
-            this.uiLabel7.Size = new global::System.Drawing.Size(16, 23);
-            this.uiLabel7.TabIndex = 20;
-            this.uiLabel7.Text = "-";
-            this.uiLabel7.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
+            this.LblDash2.Location = new global::System.Drawing.Point(212, 292);
+            this.LblDash2.Name = "LblDash2";
+            this.LblDash2.Size = new global::System.Drawing.Size(16, 23);
+            this.LblDash2.TabIndex = 20;
+            this.LblDash2.Text = "-";
+            this.LblDash2.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // IntervalNextPageMax
             // 
@@ -320,14 +320,14 @@ namespace Obsalin
             this.IntervalDetailMin.TabIndex = 24;
             this.IntervalDetailMin.Type = Sunny.UI.UITextBox.UIEditType.Integer;
             // 
-            // uiLabel1
+            // LblDash3
             // 
-            this.uiLabel1.Location = new global::System.Drawing.Point(212, 320);
-            this.uiLabel1.Name = "uiLabel1";
-            this.uiLabel1.Size = new global::System.Drawing.Size(16, 23);
-            this.uiLabel1.TabIndex = 25;
-            this.uiLabel1.Text = "-";
-            this.uiLabel1.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
+            this.LblDash3.Location = new global::System.Drawing.Point(212, 320);
+            this.LblDash3.Name = "LblDash3";
+            this.LblDash3.Size = new global::System.Drawing.Size(16, 23);
+            this.LblDash3.TabIndex = 25;
+            this.LblDash3.Text = "-";
+            this.LblDash3.TextAlign = global::System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // IntervalDetailMax
             // 
@@ -381,7 +381,7 @@ namespace Obsalin
             this.Controls.Add(this.Tab1);
             this.Name = "FrmFreeadsInternationalSetting";
             this.Text = "";
-            this.Load += new global::System.EventHandler(this.FrmAvizinfoInternationalSetting_Load);
+            this.Load += new global::System.EventHandler(this.FrmFreeadsInternationalSetting_Load);
             this.Tab1.ResumeLayout(false);
             this.TabOptions.ResumeLayout(false);
             this.TabOptions.PerformLayout();

@@ -22,10 +22,10 @@ namespace Obsalin;
 
 public partial class FrmSolvitraInternational : FrmWithCallBack
 {
-    private async void button1_Click(object sender, EventArgs e)
+    private async void ClearCache_Click(object sender, EventArgs e)
     {
-        var stop = ShowAskDialog("", "ꚽꚎꚙꛜꚏꚉꚎꚙꛜꚘꚙꚐꚙꚈꚙꛜꚞꚎꚓꚋꚏꚙꚎꛜꚟꚝꚟꚔꚙꛃ", Sunny.UI.UIStyle.Orange, false);
-        if (stop)
+        var clear = ShowAskDialog("", "ꚽꚎꚙꛜꚏꚉꚎꚙꛜꚘꚙꚐꚙꚈꚙꛜꚞꚎꚓꚋꚏꚙꚎꛜꚟꚝꚟꚔꚙꛃ", Sunny.UI.UIStyle.Orange, false);
+        if (clear)
         {
             var url = await Browser.WebView.ClearCache();
             if (string.IsNullOrEmpty(url)) return;
@@ -42,7 +42,7 @@ public partial class FrmSolvitraInternational : FrmWithCallBack
         {
             step = 1;
             Session.LastProcess = "";
-            LstStr.Clear();
+            LinkHtmls.Clear();
             step = 2;
             await Task.Delay(2000);
             var lks = await Driver.WaitElementsSafe("", true, 30000);
@@ -52,7 +52,7 @@ public partial class FrmSolvitraInternational : FrmWithCallBack
                 var str = await lk.GetOuterHtmlAsync();
                 if (!string.IsNullOrEmpty(str))
                 {
-                    LstStr.Add(str);
+                    LinkHtmls.Add(str);
                     newLks.Add(lk);
                 }
             }
@@ -73,7 +73,7 @@ public partial class FrmSolvitraInternational : FrmWithCallBack
                 if (Session.Targets.Count >= Session.TargetLimit) break;
 
                 step = 6;
-                var outHtml = LstStr[currentProcess];
+                var outHtml = LinkHtmls[currentProcess];
 
 
                 var resDoc = Parser.ParseDocument(outHtml);
@@ -90,26 +90,26 @@ public partial class FrmSolvitraInternational : FrmWithCallBack
                     var href = hrefs[0].GetAttribute("\uE15E\uE144\uE153\uE150");
 
                     step = 9;
-                    var bctt = "";
+                    var title = "";
 
 
-                    var bctEl = await lk.QuerySelectorAsync("");
+                    var titleElement = await lk.QuerySelectorAsync("");
 
-                    if (bctEl != null)
+                    if (titleElement != null)
                     {
-                        bctt = await WebView2Helper.GetText(bctEl, "");
+                        title = await WebView2Helper.GetText(titleElement, "");
                     }
 
                     step = 10;
 
-                    if (!string.IsNullOrEmpty(bctt) && href != null)
+                    if (!string.IsNullOrEmpty(title) && href != null)
                     {
                         var extId = href.GetBetween("ꦹꦴꧽꦹꧽ",
                             "笱筵");
 
                         if (Session.Targets.Where(a => a.ExtId == extId).Count() == 0)
                         {
-                            Session.Targets.Add(new LeadTarget(extId, bctt, href,
+                            Session.Targets.Add(new LeadTarget(extId, title, href,
                                 ToolCode, Session.SearchKeyword));
                         }
                     }

@@ -116,10 +116,10 @@ namespace Obsalin
                 {
                     try
                     {
-                        var aliexpress_iframe = await WebViewControl.CoreWebView2.ExecuteScriptAsync("document.querySelectorAll('.fp-d-card')");
-                        if (!string.IsNullOrEmpty(aliexpress_iframe))
+                        var cards = await WebViewControl.CoreWebView2.ExecuteScriptAsync("document.querySelectorAll('.fp-d-card')");
+                        if (!string.IsNullOrEmpty(cards))
                         {
-                            aliexpress_iframe = Regex.Unescape(aliexpress_iframe); // 取出内容
+                            cards = Regex.Unescape(cards); // 取出内容
                         }
                         string[] xianli = { "", "" };
 
@@ -218,10 +218,10 @@ namespace Obsalin
                 {
                     try
                     {
-                        var aliexpress_iframe = await WebViewControl.CoreWebView2.ExecuteScriptAsync("document.getElementsByClassName('fp-d-card')[0].innerText");
-                        if (!string.IsNullOrEmpty(aliexpress_iframe))
+                        var cardText = await WebViewControl.CoreWebView2.ExecuteScriptAsync("document.getElementsByClassName('fp-d-card')[0].innerText");
+                        if (!string.IsNullOrEmpty(cardText))
                         {
-                            aliexpress_iframe = Regex.Unescape(aliexpress_iframe); // 取出内容
+                            cardText = Regex.Unescape(cardText); // 取出内容
                         }
                         string[] xianli = { "", "" };         
 
@@ -468,9 +468,9 @@ namespace Obsalin
                     var levelName = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_grade span').innerText");
                     var income = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_income span').innerText");
                     var asset = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_assets span').innerText");
-                    var ogrPhone = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_organization span').innerText");
+                    var organization = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_organization span').innerText");
                     var richPrice = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('a.r-zone').innerText");
-                    var attr1 = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('#userMenu-phoneNumber .r_phone_status_enter_times').innerText");
+                    var enterTimes = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('#userMenu-phoneNumber .r_phone_status_enter_times').innerText");
                     
                     Account transform = new Account();
                     transform.logname = logname;
@@ -480,9 +480,9 @@ namespace Obsalin
                     transform.level = levelName;
                     transform.levelExpiry = time;
                     transform.attr1 = privileges;
-                    transform.attr3 = ogrPhone;
+                    transform.attr3 = organization;
                     transform.attr4 = richPrice;
-                    transform.attr2 = attr1;
+                    transform.attr2 = enterTimes;
 
                     transform.source = "FSolvitraInter";
                     transform.taskid = global::Module1.TemplSopSolvitra;
@@ -524,9 +524,9 @@ namespace Obsalin
                     var income = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_income span').innerText");
                     
                     var asset = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_assets span').innerText");
-                    var ogrPhone = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_organization span').innerText");
+                    var organization = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('div.sr_account_info ul li.info_organization span').innerText");
                     var richPrice = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('a.r-zone').innerText");
-                    var attr1 = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('#userMenu-phoneNumber .r_phone_status_enter_times').innerText");
+                    var enterTimes = await WebViewControl.CoreWebView2.ExecuteScriptAsync(@"document.querySelector('#userMenu-phoneNumber .r_phone_status_enter_times').innerText");
                     
                     Account transform = new Account();
                     transform.logname = logname;
@@ -536,9 +536,9 @@ namespace Obsalin
                     transform.level = levelName;
                     transform.levelExpiry = time;
                     transform.attr1 = privileges;
-                    transform.attr3 = ogrPhone;
+                    transform.attr3 = organization;
                     transform.attr4 = richPrice;
-                    transform.attr2 = attr1;
+                    transform.attr2 = enterTimes;
 
                     transform.source = "FSolvitraInter";
                     transform.taskid = global::Module1.TemplSopSolvitra;

@@ -26,7 +26,7 @@ namespace Obsalin
             this.Tab1 = new Sunny.UI.UITabControl();
             this.TabProcess = new System.Windows.Forms.TabPage();
             this.CountryBox = new Sunny.UI.UIComboBox();
-            this.uiLabel1 = new Sunny.UI.UILabel();
+            this.LblCountry = new Sunny.UI.UILabel();
             this.BtnRefreshList = new Sunny.UI.UISymbolButton();
             this.BtnAddList = new Sunny.UI.UISymbolButton();
             this.LblSaveToList = new Sunny.UI.UILabel();
@@ -114,7 +114,7 @@ namespace Obsalin
             // 
             this.TabProcess.BackColor = global::System.Drawing.Color.FromArgb(238, 251, 250);
             this.TabProcess.Controls.Add(this.CountryBox);
-            this.TabProcess.Controls.Add(this.uiLabel1);
+            this.TabProcess.Controls.Add(this.LblCountry);
             this.TabProcess.Controls.Add(this.BtnRefreshList);
             this.TabProcess.Controls.Add(this.BtnAddList);
             this.TabProcess.Controls.Add(this.LblSaveToList);
@@ -182,17 +182,17 @@ namespace Obsalin
             this.CountryBox.ZoomScaleRect = new global::System.Drawing.Rectangle(0, 0, 0, 0);
             this.CountryBox.SelectedIndexChanged += new global::System.EventHandler(this.CountryBox_SelectedIndexChanged);
             // 
-            // uiLabel1
+            // LblCountry
             // 
-            this.uiLabel1.Font = new global::System.Drawing.Font(global::Module1.SERT("", 1376381214), 12F);
-            this.uiLabel1.Location = new global::System.Drawing.Point(13, 12);
-            this.uiLabel1.Name = global::Module1.SERT("", 1424206554);
-            this.uiLabel1.Size = new global::System.Drawing.Size(127, 23);
-            this.uiLabel1.Style = Sunny.UI.UIStyle.Custom;
-            this.uiLabel1.TabIndex = 118;
-            this.uiLabel1.Text = global::Module1.SERT("", 1545781454);
-            this.uiLabel1.TextAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
-            this.uiLabel1.ZoomScaleRect = new global::System.Drawing.Rectangle(0, 0, 0, 0);
+            this.LblCountry.Font = new global::System.Drawing.Font(global::Module1.SERT("", 1376381214), 12F);
+            this.LblCountry.Location = new global::System.Drawing.Point(13, 12);
+            this.LblCountry.Name = global::Module1.SERT("", 1424206554);
+            this.LblCountry.Size = new global::System.Drawing.Size(127, 23);
+            this.LblCountry.Style = Sunny.UI.UIStyle.Custom;
+            this.LblCountry.TabIndex = 118;
+            this.LblCountry.Text = global::Module1.SERT("", 1545781454);
+            this.LblCountry.TextAlign = global::System.Drawing.ContentAlignment.MiddleLeft;
+            this.LblCountry.ZoomScaleRect = new global::System.Drawing.Rectangle(0, 0, 0, 0);
             // 
             // BtnRefreshList
             // 

@@ -22,22 +22,22 @@ namespace Obsalin
 {
     public partial class FrmSolvitraInternational : FrmWithCallBack
     {
-        private string PhoneFormatGetId(string Category)
+        private string PhoneFormatGetId(string country)
         {
             string res = "";
-            if (Category == Module1.SERT("", 252804897)) res = Module1.SERT("", 729259890);
-            else if (Category == Module1.SERT("", 2134468848)) res = Module1.SERT("", 1771463414);
-            else if (Category == Module1.SERT("", 1656413012)) res = Module1.SERT("", 1329485415);
-            else if (Category == Module1.SERT("", 672377501)) res = Module1.SERT("", 1937933911);
-            else if (Category == Module1.SERT("", 1875801343)) res = Module1.SERT("", 308644275);
-            else if (Category == Module1.SERT("अयऴयथदऽऺयठ", 1976174926)) res = Module1.SERT("", 661568425);
-            else if (Category == Module1.SERT("", 1724490415)) res = Module1.SERT("", 1475292481);
-            else if (Category == Module1.SERT("ꯓꯦ꯭\uABEE꯬\uABEE꯴꯳ꯦꯩ", 1240181639)) res = Module1.SERT("", 172011115);
-            else if (Category == Module1.SERT("", 1342018647)) res = Module1.SERT("", 433666643);
-            else if (Category == Module1.SERT("", 1844352840)) res = Module1.SERT("", 1124681420);
-            else if (Category == Module1.SERT("", 1993578129)) res = Module1.SERT("⎣⎘⎟⎂⎓⎒⏖⎽⎟⎘⎑⎒⎙⎛⏖⏞⏝⏂⏂⏟", 410330102);
-            else if (Category == Module1.SERT("", 1704004800)) res = Module1.SERT("", 570799563);
-            else if (Category == Module1.SERT("", 1221841369)) res = Module1.SERT("ﯛﯴﯬﯫﯥﯧﯽﯺﯯﯠﮮﮦﮥ﮷﮷﮶ﮧ", 585169806);
+            if (country == Module1.SERT("", 252804897)) res = Module1.SERT("", 729259890);
+            else if (country == Module1.SERT("", 2134468848)) res = Module1.SERT("", 1771463414);
+            else if (country == Module1.SERT("", 1656413012)) res = Module1.SERT("", 1329485415);
+            else if (country == Module1.SERT("", 672377501)) res = Module1.SERT("", 1937933911);
+            else if (country == Module1.SERT("", 1875801343)) res = Module1.SERT("", 308644275);
+            else if (country == Module1.SERT("अयऴयथदऽऺयठ", 1976174926)) res = Module1.SERT("", 661568425);
+            else if (country == Module1.SERT("", 1724490415)) res = Module1.SERT("", 1475292481);
+            else if (country == Module1.SERT("ꯓꯦ꯭\uABEE꯬\uABEE꯴꯳ꯦꯩ", 1240181639)) res = Module1.SERT("", 172011115);
+            else if (country == Module1.SERT("", 1342018647)) res = Module1.SERT("", 433666643);
+            else if (country == Module1.SERT("", 1844352840)) res = Module1.SERT("", 1124681420);
+            else if (country == Module1.SERT("", 1993578129)) res = Module1.SERT("⎣⎘⎟⎂⎓⎒⏖⎽⎟⎘⎑⎒⎙⎛⏖⏞⏝⏂⏂⏟", 410330102);
+            else if (country == Module1.SERT("", 1704004800)) res = Module1.SERT("", 570799563);
+            else if (country == Module1.SERT("", 1221841369)) res = Module1.SERT("ﯛﯴﯬﯫﯥﯧﯽﯺﯯﯠﮮﮦﮥ﮷﮷﮶ﮧ", 585169806);
             return res;
         }
         public void ShowWaiting(int inSecond)
@@ -55,24 +55,24 @@ namespace Obsalin
         }
         public void TranslateForm()
         {
-            var CT = BaseConfig<ConfigKind>.Current;
-             LblCategory.Text = CT.Category;
-             LblLimitResults.Text = CT.LimitResults;
-             LblData.Text = CT.Data;
-             LblSaveToList.Text = CT.SaveToList;
-             LblOptions.Text = CT.Options;
-             IsDebug.Text = CT.IsDebug;
-             IsLoadImages.Text = CT.IsLoadImages;
-             BtnProses.Text = CT.Start;
-             BtnContinue.Text = CT.Continue;
-             BtnExportToExcel.Text = CT.ExportToExcel;
-             BtnOtherOptions.Text = CT.OtherOptions;
-             BtnActions.Text = CT.Actions;
-             MnClearCache.Text = CT.ClearCache;
-             MnTest.Text = CT.Test;
-             TabProcess.Text = CT.Process;
-             TabResult.Text = CT.Results;
-             TabLogs.Text = CT.Logs;
+            var lang = BaseConfig<ConfigKind>.Current;
+             LblCategory.Text = lang.Category;
+             LblLimitResults.Text = lang.LimitResults;
+             LblData.Text = lang.Data;
+             LblSaveToList.Text = lang.SaveToList;
+             LblOptions.Text = lang.Options;
+             IsDebug.Text = lang.IsDebug;
+             IsLoadImages.Text = lang.IsLoadImages;
+             BtnProses.Text = lang.Start;
+             BtnContinue.Text = lang.Continue;
+             BtnExportToExcel.Text = lang.ExportToExcel;
+             BtnOtherOptions.Text = lang.OtherOptions;
+             BtnActions.Text = lang.Actions;
+             MnClearCache.Text = lang.ClearCache;
+             MnTest.Text = lang.Test;
+             TabProcess.Text = lang.Process;
+             TabResult.Text = lang.Results;
+             TabLogs.Text = lang.Logs;
 
              Log?.Translate();
              Result?.Translate();
@@ -100,11 +100,11 @@ namespace Obsalin
 
             Invoke(new Action(async () =>
             {
-                Browser.MoveToUri(CT.CurrentUrl);
+                Browser.MoveToUri(ListPage.CurrentUrl);
             }));
 
-            CT.Dt.Rows.Clear();
-            elements = elements.Take(CT.LimitResults).ToList();
+            ListPage.Table.Rows.Clear();
+            elements = elements.Take(ListPage.LimitResults).ToList();
 
             for (var i = 0; i < elements.Count; i++)
             {

@@ -22,8 +22,8 @@ namespace Obsalin
             if(IsLastSessionNotCompleted)
             {
                 IsLastSessionNotCompleted = false ;
-                bool v = this.ShowAskDialog( global::Module1.SERT("ᣠᣁᣬᣁᣖᢎᣪᣋᣝᣅᣚᣁᣞ", 886315182) , BaseConfig<ConfigKind>.Current.SessionNotCompleted.Replace("{0}" ,ToolName) , UIStyle.Orange , true );
-                if(v)
+                bool continueSession = this.ShowAskDialog( global::Module1.SERT("ᣠᣁᣬᣁᣖᢎᣪᣋᣝᣅᣚᣁᣞ", 886315182) , BaseConfig<ConfigKind>.Current.SessionNotCompleted.Replace("{0}" ,ToolName) , UIStyle.Orange , true );
+                if(continueSession)
                 {
                     BtnContinue.Visible = true;
                     Log.Datas = Session.Logs ;
@@ -63,7 +63,7 @@ namespace Obsalin
 
         private async void CbSetting_Click(object sender, EventArgs e)
         {      
-            string check = Session.Cfg.FilterUrls ;                
+            string filterUrls = Session.Cfg.FilterUrls ;                
 
             FrmFreeadsInternationalSetting frm = new FrmFreeadsInternationalSetting(Session);
             frm.Render(); 
@@ -72,9 +72,9 @@ namespace Obsalin
             if(frm.IsOK)
             {
                 SaveSession(true);
-                string check2 = Session.Cfg.FilterUrls;
+                string newFilterUrls = Session.Cfg.FilterUrls;
 
-                if(check != check2)
+                if(filterUrls != newFilterUrls)
                 {
                     await RebuildBrowser();
                 }

@@ -41,7 +41,7 @@ namespace Obsalin
         private WebView2DevToolsContext Driver;
         private bool IsLastSessionNotCompleted = false;
         private DateTime LastUpdateSession = DateTime.Now;
-        List<string> LstStr = new List<string>();
+        List<string> LinkHtmls = new List<string>();
         private readonly HtmlParser Parser = new HtmlParser();
         private readonly System.Timers.Timer timerSaveSetting = new System.Timers.Timer
         {
@@ -83,7 +83,7 @@ namespace Obsalin
         private ToolStripMenuItem MnClearCache;
         private ToolStripMenuItem MnTest;
         private Sunny.UI.UIComboBox CountryBox;
-        private Sunny.UI.UILabel uiLabel1;
+        private Sunny.UI.UILabel LblCountry;
         private Sunny.UI.UIButton btnListen;
         private Sunny.UI.UIButton btnWaitData;
         private Timer uiTimerWaitData;
@@ -187,7 +187,7 @@ namespace Obsalin
 
         private void MnClearCache_Click(object sender, EventArgs e)
         {
-            button1_Click(sender, e);
+            ClearCache_Click(sender, e);
         }
 
         private void MnTest_Click(object sender, EventArgs e)

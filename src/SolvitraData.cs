@@ -47,10 +47,10 @@ namespace Obsalin
     /// <summary>
     /// The list page that GetDetail works on: where it returns to, its rows and how many it takes.
     /// </summary>
-    public static class CT
+    public static class ListPage
     {
         public static string CurrentUrl { get; set; }
-        public static DataTable Dt { get; } = new DataTable();
+        public static DataTable Table { get; } = new DataTable();
         public static int LimitResults { get; set; } = 10;
     }
 }

@@ -182,8 +182,8 @@ namespace Tests
             Ui.Do(() => p.Form.ScrollAndNextPage());
             Ui.Until(() => run("scrollY") == "3200");
 
-            CT.CurrentUrl = list;
-            CT.LimitResults = 2;
+            ListPage.CurrentUrl = list;
+            ListPage.LimitResults = 2;
             Ui.Do(() => p.Form.GetDetail());
             Ui.Until(() => clicks.Names.Count >= 2);
             Assert.Equal(new[] { "a", "b" }, clicks.Names);
